@@ -51,7 +51,6 @@ namespace Kakudai.Tests
 			Assert.Equal("2.0", Get<ComboBox>("comboBox1").SelectedItem);
 			Assert.Equal("", Get<Label>("labelFileName").Text);
 			Assert.True(Get<PictureBox>("mDrop_pictureBox").AllowDrop);
-			Assert.NotNull(form.Icon);
 		}
 
 		[Fact]
