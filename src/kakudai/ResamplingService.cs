@@ -174,7 +174,7 @@ namespace Kakudai
 						return ((-7.0 / 12 * x + 3) * x - 59.0 / 12) * x + 2.5;
 					}
 					return ((1.0 / 12 * x - 2.0 / 3) * x + 1.75) * x - 1.5;
-				default:
+				default:	// Lanczos8
 					return Sinc(x) * Sinc(x / 8);
 			}
 		}
