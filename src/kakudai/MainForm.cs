@@ -2,6 +2,7 @@
 
 using System;
 using System.IO;
+using System.Globalization;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
@@ -49,22 +50,35 @@ namespace Kakudai
 		/// <param name="input_filename">拡大元の画像ファイル名</param>
 		private void DoFactor(string input_filename)
 		{
-			Image imgIn = Image.FromFile(input_filename);
+			Image imgIn;
+			try
+			{
+				imgIn = Image.FromFile(input_filename);
+			}
+			catch(OutOfMemoryException)	// 画像として読めないファイル
+			{
+				MessageBox.Show(input_filename + "\nは画像ファイルとして開けません。", "拡大君");
+				return;
+			}
 			Image back_image = Kakudai.Properties.Resources.backImage;
 			double nFactor = 2;
 			if(checkBox_Combo.Checked)
 			{
 				String sText = comboBox1.SelectedItem as String;
 				if(sText != null) {
-					nFactor = Double.Parse(sText);
+					nFactor = Double.Parse(sText, CultureInfo.InvariantCulture);
 				}
 			}
 
 
 			if(checkBox_Text.Checked)
 			{
-				double newWidth = Double.Parse(textBox1.Text);
-				double newHeight = Double.Parse(textBox2.Text);
+				double newWidth, newHeight;
+				if(!Double.TryParse(textBox1.Text, out newWidth) || !Double.TryParse(textBox2.Text, out newHeight))
+				{
+					MessageBox.Show("幅と高さを数字で入力してください。", "拡大君");
+					return;
+				}
 
 				// イメージの0割防止
 				if((imgIn.Size.Width == 0)|(imgIn.Size.Height == 0))
@@ -179,7 +193,7 @@ namespace Kakudai
 			Size newSize;
 			PictureBox picRight;
 			// 出力サイズの取得
-			newSize = new Size((int)(imgIn.Width * nFactor), (int)(imgIn.Height * nFactor));
+			newSize = new Size(Math.Max((int)(imgIn.Width * nFactor), 1), Math.Max((int)(imgIn.Height * nFactor), 1));
 
 			// ResamplingService生成
 			ResamplingService stretcher = new ResamplingService();

@@ -141,7 +141,7 @@ namespace Kakudai
 			switch(Filter)
 			{
 				case ResamplingFilters.Box:
-					return (x < 0.5) ? 1 : 0;
+					return (x <= 0.5) ? 1 : 0;	// 2画素のちょうど中間では両方を平均する
 				case ResamplingFilters.Triangle:
 					return 1 - x;
 				case ResamplingFilters.Hermite:

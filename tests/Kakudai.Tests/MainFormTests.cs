@@ -3,6 +3,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,7 +21,9 @@ namespace Kakudai.Tests
 	{
 		readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 		readonly MainForm form;
+		readonly CultureInfo culture = CultureInfo.CurrentCulture;
 		int aboutShown;
+		int messages;
 
 		public MainFormTests()
 		{
@@ -42,6 +45,7 @@ namespace Kakudai.Tests
 				f.Close();
 			}
 			Directory.Delete(dir, true);
+			CultureInfo.CurrentCulture = culture;
 		}
 
 		[Fact]
@@ -73,6 +77,8 @@ namespace Kakudai.Tests
 		public void EnlargesByComboFactorWithChosenFilter()
 		{
 			string input = MakeImage("photo.png", 40, 20);
+			// 小数点がコンマの地域でも"4.0"は4倍
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 			Get<ComboBox>("comboBox1").SelectedItem = "4.0";
 			Get<RadioButton>("mBox").Checked = true;
 			Drop(input);
@@ -87,6 +93,16 @@ namespace Kakudai.Tests
 			Get<TextBox>("textBox2").Text = "100";
 			Drop(MakeImage("wide.png", 40, 20));
 			Assert.Equal(new Size(100, 50), SizeOf("wide.-Lanczos3.jpg"));
+			// 1画素に満たない辺も1画素にする
+			Get<TextBox>("textBox1").Text = "1";
+			Drop(MakeImage("tiny.png", 40, 20));
+			Assert.Equal(new Size(1, 1), SizeOf("tiny.-Lanczos3.jpg"));
+			// 空の欄は知らせて、何も書かない
+			Get<TextBox>("textBox2").Text = "";
+			CloseNextMessage();
+			Drop(MakeImage("empty.png", 40, 20));
+			Assert.Equal(1, messages);
+			Assert.False(File.Exists(Path.Combine(dir, "empty.-Lanczos3.jpg")));
 		}
 
 		[Fact]
@@ -143,7 +159,12 @@ namespace Kakudai.Tests
 			string b = MakeImage("b.png", 20, 40);
 			Drop(a);
 			Assert.True(Get<Button>("buttonRetry").Enabled);
-			Drop(a, b);
+			// 画像でないファイルは知らせて飛ばし、次のファイルへ進む
+			string notImage = Path.Combine(dir, "text.png");
+			File.WriteAllText(notImage, "not an image");
+			CloseNextMessage();
+			Drop(a, notImage, b);
+			Assert.Equal(1, messages);
 			Assert.False(Get<Button>("buttonRetry").Enabled);
 			Assert.Equal(new Size(40, 80), SizeOf("b.-Lanczos3.jpg"));
 		}
@@ -191,6 +212,16 @@ namespace Kakudai.Tests
 				}
 			};
 			timer.Start();
+		}
+
+		// 次に出るメッセージボックスを、利用者と同じく閉じる
+		void CloseNextMessage()
+		{
+			WhenOpened(f => f.Text == "拡大君", f =>
+			{
+				messages++;
+				f.Close();
+			});
 		}
 
 		T Get<T>(string name)

@@ -19,6 +19,8 @@ namespace Kakudai.Tests
 				Assert.Equal(13, dst[3].GetLength(0));
 				Assert.Equal(7, dst[3].GetLength(1));
 				Assert.All(Values(dst), v => Assert.Equal(100, v));
+				// 1.5倍では出力画素がちょうど2画素の中間に来る
+				Assert.All(Values(Resample(filter, Image(4, 2, (x, y) => 100), 6, 3)), v => Assert.Equal(100, v));
 			}
 		}
 
