@@ -77,6 +77,7 @@ namespace Kakudai
 				if(!Double.TryParse(textBox1.Text, out newWidth) || !Double.TryParse(textBox2.Text, out newHeight))
 				{
 					MessageBox.Show("幅と高さを数字で入力してください。", "拡大君");
+					imgIn.Dispose();
 					return;
 				}
 
