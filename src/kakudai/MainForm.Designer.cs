@@ -325,7 +325,7 @@ namespace Kakudai
 			this.checkBox_Combo.Size = new System.Drawing.Size(15, 14);
 			this.checkBox_Combo.TabIndex = 24;
 			this.checkBox_Combo.UseVisualStyleBackColor = true;
-			this.checkBox_Combo.Click += new System.EventHandler(this.checkBox_Combo_CheckedChanged);
+			this.checkBox_Combo.Click += new System.EventHandler(this.checkBox_Combo_Click);
 			// 
 			// checkBox_Text
 			// 
@@ -335,7 +335,7 @@ namespace Kakudai
 			this.checkBox_Text.Size = new System.Drawing.Size(15, 14);
 			this.checkBox_Text.TabIndex = 25;
 			this.checkBox_Text.UseVisualStyleBackColor = true;
-			this.checkBox_Text.Click += new System.EventHandler(this.checkBox_Text_CheckedChanged);
+			this.checkBox_Text.Click += new System.EventHandler(this.checkBox_Text_Click);
 			// 
 			// buttonRetry
 			// 

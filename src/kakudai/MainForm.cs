@@ -416,7 +416,7 @@ namespace Kakudai
 			}
 		}
 
-		private void checkBox_Combo_CheckedChanged(object sender, EventArgs e)
+		private void checkBox_Combo_Click(object sender, EventArgs e)
 		{
 			checkBox_Text.Checked = false;
 			checkBox_Combo.Checked = true;
@@ -425,7 +425,7 @@ namespace Kakudai
 			comboBox1.Enabled = true;
 		}
 
-		private void checkBox_Text_CheckedChanged(object sender, EventArgs e)
+		private void checkBox_Text_Click(object sender, EventArgs e)
 		{
 			checkBox_Combo.Checked = false;
 			checkBox_Text.Checked = true;
