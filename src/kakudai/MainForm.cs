@@ -88,8 +88,8 @@ namespace Kakudai
 				}
 				else
 				{
-					double wPer = newWidth / ((double)imgIn.Size.Width);
-					double hPer = newHeight / ((double)imgIn.Size.Height);
+					double wPer = newWidth / imgIn.Size.Width;
+					double hPer = newHeight / imgIn.Size.Height;
 					if(wPer > hPer)
 					{
 						nFactor = hPer;
